@@ -6,24 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Ice.Common;
-using Ice.Core.Session;
 using Ice.Lib;
-using Ice.Lib.Customization;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
 using Ice.Lib.ExtendedProps;
-using Ice.Lib.ExtendedProps.Entity;
-using Ice.Lib.Customization.Compatibility;
 using Ice.Lib.Report;
 using Ice.UI.FormFunctions;
-using Ice.UI.LaunchVars;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.Layout;
 using Infragistics.Win.UltraWinStatusBar;
 
 namespace Erp.UI.Rpt.APBankFileImportReport

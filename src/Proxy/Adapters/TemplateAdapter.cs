@@ -5,7 +5,6 @@ using Ice.Lib.Framework;
 using Ice.Lib.ClassAttribute;
 using Erp.Contracts;
 using Erp.Proxy.Rpt;
-using Erp.Rpt;
 using Ice.Bpm;
 using Ice.Core;
 

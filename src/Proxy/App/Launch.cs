@@ -3,13 +3,8 @@ using Ice.Lib;
 using Ice.Lib.Framework;
 using Ice.Bpm;
 using Ice.Core;
-using Ice.Lib.Customization;
 using Epicor.ServiceModel.Channels;
-using Ice.BO;
 using Ice.Lib.Searches;
-using Ice.Adapters;
-using Ice.Contracts;
-using Erp.Customization;
 
 namespace Ice.Lib.App
 {

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Framework;
-using Ice.Lib.Customization;
 using Ice.Lib.Searches;
 using System.Drawing.Imaging;
 
