@@ -150,7 +150,7 @@ namespace Erp.Proxy.Rpt
         public APBankFileImportReportDataSet GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
             DataSet store = AppServerStore.Load(Session);
-            DataRow task = Find(store.Tables["ReportTask"], "AgentTaskNum", agentTaskNum);
+            DataRow task = FindTask(store.Tables["ReportTask"], agentTaskNum);
             if (task == null || (string)task["AgentID"] != agentID || (long)task["AgentSchedNum"] != agentSchedNum)
                 throw new BusinessObjectException("Task " + agentTaskNum + " is not scheduled on " + agentID + " schedule " + agentSchedNum + ".");
             APBankFileImportReportDataSet ds = WithStyles(store);
@@ -232,7 +232,7 @@ namespace Erp.Proxy.Rpt
         {
             DataSet store = AppServerStore.Load(Session);
             DataTable tasks = store.Tables["ReportTask"];
-            DataRow old = Find(tasks, "AgentTaskNum", agentTaskNum);
+            DataRow old = FindTask(tasks, agentTaskNum);
             if (old != null)
                 tasks.Rows.Remove(old);
             DataRow task = tasks.Rows.Add(row.ItemArray);
@@ -251,9 +251,9 @@ namespace Erp.Proxy.Rpt
             return ds;
         }
 
-        private static DataRow Find(DataTable table, string column, int number)
+        private static DataRow FindTask(DataTable tasks, int agentTaskNum)
         {
-            return number > 0 ? table.Rows.Cast<DataRow>().FirstOrDefault(r => (int)r[column] == number) : null;
+            return agentTaskNum > 0 ? tasks.Rows.Cast<DataRow>().FirstOrDefault(t => (int)t["AgentTaskNum"] == agentTaskNum) : null;
         }
 
         private static int NextNumber(DataTable table, string column)

@@ -11,7 +11,6 @@ using Epicor.ServiceModel.Channels;
 using Ice.Core;
 using Ice.Lib.ExtendedProps;
 using Ice.Lib.Searches;
-using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
