@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Erp.Adapters;
 using Erp.UI.Rpt.APBankFileImportReport;
 using Ice.Core;
 using Ice.Lib.App;
@@ -197,6 +198,14 @@ namespace APBankFileImportReport.Tests
             Assert.True(Get<EpiCheckBox>("chkRecurring").Checked);
             Assert.Equal(1L, Get<EpiUltraCombo>("cboSchedule").SelectedValue);
             Assert.False(Get<EpiUltraCombo>("cboSchedule").Enabled);
+
+            // An adapter with no parameters yet takes the task's parameters too.
+            Launch launch = new Launch();
+            launch.StartForm(new Session(dataFile), null);
+            TemplateAdapter adapter = new TemplateAdapter(launch);
+            adapter.BOConnect();
+            adapter.GetParamsFromAgent("SystemTaskAgent", 1, 1);
+            Assert.Equal("Daily import", adapter.ReportData.APBankFileImportReportParam.Rows[0]["TaskNote"]);
         }
 
         [Fact]
@@ -233,6 +242,9 @@ namespace APBankFileImportReport.Tests
             Assert.Equal("G3", Get<EpiTextBox>("txtGroupID").Text);
             Assert.Equal("Nightly", Get<EpiTextBox>("txtUserDesc").Text);
             Assert.Equal(4, Get<EpiUltraCombo>("cboArchive").SelectedValue);
+            DataSet store = new DataSet();
+            store.ReadXml(dataFile);
+            Assert.Equal("Erp.UIRpt.APBankFileImportReport", store.Tables["ProcessTask"].Rows[0]["FormName"]);
         }
     }
 }

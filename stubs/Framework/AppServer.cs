@@ -35,7 +35,8 @@ namespace Epicor.ServiceModel.Channels
         }
     }
 
-    // The app server's data: report styles, agent schedules, report tasks, saved defaults and process tasks.
+    // The app server's data: report styles, agent schedules, report tasks, saved defaults and process tasks
+    // (with the program each process task was saved from).
     internal static class AppServerStore
     {
         internal static DataSet Load(Session session)
@@ -65,6 +66,7 @@ namespace Epicor.ServiceModel.Channels
                 foreach (DataColumn column in parameters.Columns)
                     table.Columns.Add(column.ColumnName, column.DataType);
             }
+            store.Tables["ProcessTask"].Columns.Add("FormName", typeof(string));
             Save(session, store);
             return store;
         }
@@ -208,6 +210,7 @@ namespace Erp.Proxy.Rpt
             DataTable tasks = store.Tables["ProcessTask"];
             DataRow task = tasks.Rows.Add(ds.APBankFileImportReportParam.Rows[0].ItemArray);
             task["ProcessTaskNum"] = NextNumber(tasks, "ProcessTaskNum");
+            task["FormName"] = formName;
             AppServerStore.Save(Session, store);
             Console.WriteLine("Process task {0} saved under process \"{1}\": {2}", task["ProcessTaskNum"], task["ProcessID"], Describe(task));
         }

@@ -103,7 +103,7 @@ namespace Erp.Adapters
             {   
                 newData = this.reportBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
     
-                if (reportData.APBankFileImportReportParam.Count > 0)
+                if (newData.APBankFileImportReportParam.Count > 0)
                 {
                     this.reportData.Clear();
                     this.reportData.Merge(newData, false, MissingSchemaAction.Ignore); 
@@ -226,7 +226,7 @@ namespace Erp.Adapters
             bool retVal = true;
             try
             {
-                reportBO.SaveProcessTask("Erp.UIRpt.LaborEdit", reportData);
+                reportBO.SaveProcessTask("Erp.UIRpt.APBankFileImportReport", reportData);
             }
             catch
             {
