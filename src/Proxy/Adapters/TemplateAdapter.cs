@@ -23,7 +23,7 @@ namespace Erp.Adapters
             this.reportData = new APBankFileImportReportDataSet();
             this.sender = Sender;
             this.isConnected = false;
-            ClassAttributeHandler.GetAttributes((DataSet)reportData, "APBankFileImportReport", "Erp.Rpt", FormFunctions.getILaunchSession(Sender));
+            ClassAttributeHandler.GetAttributes(reportData, "APBankFileImportReport", "Erp.Rpt", FormFunctions.getILaunchSession(Sender));
         }
 
         public APBankFileImportReportDataSet ReportData
@@ -261,12 +261,12 @@ namespace Erp.Adapters
         {
             get
             {
-                if (this.reportBO != null) return ((ImplBase)this.reportBO).BpmContext;
+                if (this.reportBO != null) return this.reportBO.BpmContext;
                 return null;
             }
             set
             {
-                if (this.reportBO != null) ((ImplBase)this.reportBO).BpmContext = value;
+                if (this.reportBO != null) this.reportBO.BpmContext = value;
             }
 
         }
