@@ -722,10 +722,8 @@ namespace Erp.UI.Rpt.APBankFileImportReport
 		private void beforeRowInsert(object sender, BeforeRowInsertEventArgs e)
 		{
 			e.Cancel = true;
-			string binding = "";
-
 			trans.SetCurrentEvent(TransactionEvent.ValueChange);
-			binding = ((Ice.Lib.Framework.EpiUltraGrid)sender).EpiBinding;
+			string binding = ((Ice.Lib.Framework.EpiUltraGrid)sender).EpiBinding;
 			if (binding.Length > 0)
 			{
 				trans.GetNewRecord(binding);

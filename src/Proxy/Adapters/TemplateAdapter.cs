@@ -253,8 +253,7 @@ namespace Erp.Adapters
 
         public string GetSortByOptionList()
         {
-            string reportTaskID = "";
-            return reportTaskID;
+            return "";
         }
 
         public Ice.Bpm.Context.ContextDataSet BpmContext

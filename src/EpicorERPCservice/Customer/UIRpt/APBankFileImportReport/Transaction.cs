@@ -148,9 +148,7 @@ namespace Erp.UI.Rpt.APBankFileImportReport
       
         protected override bool adapterGetDefaults()
         {
-        	bool retVal = false;
-
-            retVal = this.adapter.GetDefaults();
+        	bool retVal = this.adapter.GetDefaults();
             
             if (this.ReportParmsView.dataView.Count > 0)
                 this.loadParams();
@@ -174,22 +172,14 @@ namespace Erp.UI.Rpt.APBankFileImportReport
        
         protected override bool adapterGetNewParameters()
         {
-            bool retVal = true;
-            
             clearFilters();
             
-            retVal = this.adapter.GetNewParameters();
-
-            return retVal;
+            return this.adapter.GetNewParameters();
         }
         
         public string GetSortByOptionList()
         {
-            string retVal = "";
-        
-            retVal = this.adapter.GetSortByOptionList();
-            
-            return retVal;
+            return this.adapter.GetSortByOptionList();
         }
 
         private void LookupTable_ColumnChanging(object sender, DataColumnChangeEventArgs ea)
